@@ -16,10 +16,14 @@ class Module
     [DllImport("KERNEL32.dll", CallingConvention = CallingConvention.StdCall)]
     public static extern uint _WinMainCRTStartup();
 
+    [System.STAThread]
+    public static unsafe int Main()
+    {
+        return WinMain(null, null, null, 0);
+    }
+
     public static unsafe int WinMain(HINSTANCE__* hInstance, HINSTANCE__* hPrevInstance, sbyte* lpCmdLine, int nCmdShow)
     {
-        System.Threading.Thread.CurrentThread.ApartmentState = System.Threading.ApartmentState.STA;
-
         Form1 mainForm = new Form1();
 
         Application.Run(mainForm);
@@ -29,3 +33,7 @@ class Module
 
     }
 };
+
+struct HINSTANCE__ { }
+
+struct _SYSTEM_INFO { }

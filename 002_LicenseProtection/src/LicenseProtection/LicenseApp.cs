@@ -23,7 +23,7 @@ namespace LicenseProtection
 		private string LicenseFile;
 		private string TrialFile;
 		private string TrialFile2;
-		private string CompanyUrl;
+		internal const string CompanyUrl="https://www.example.com/";
 
 		/// <summary>
 		/// Compare the MD5 hash of a string with a given hash

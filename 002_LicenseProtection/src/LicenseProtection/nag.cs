@@ -69,6 +69,11 @@ namespace LicenseProtection
             base.ResumeLayout(false);
         }
 
+        private void button1_Click(object sender, EventArgs e)
+        {
+            System.Diagnostics.Process.Start(LicenseApp.CompanyUrl);
+        }
+
         private void button2_Click(object sender, EventArgs e)
         {
             base.Close();

@@ -31,6 +31,13 @@ namespace Wizard {
 		/// </summary>
 		private System.ComponentModel.Container components = null;
 
+		public WizardForm()
+		{
+			InitializeComponent();
+			// The designer checks searchyes before its handler is attached, so take the default here.
+			Search = searchyes.Text;
+		}
+
 		/// <summary>
 		/// This is called when we are destroyed, we need to dispose of any components that might be on the form.
 		/// </summary>
@@ -371,6 +378,41 @@ namespace Wizard {
 
 		private void Wizard_Load(object sender, System.EventArgs e)
 		{
+			// Open on the first page: with no page panel visible, Back resets to it.
+			panel2.Visible = panel3.Visible = panel4.Visible = false;
+			btnback_Click(sender, e);
+		}
+
+		private void searchyes_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if (searchyes.Checked)
+			{
+				Search = searchyes.Text;
+			}
+		}
+
+		private void searchno_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if (searchno.Checked)
+			{
+				Search = searchno.Text;
+			}
+		}
+
+		private void onezero_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if (onezero.Checked)
+			{
+				compatibility = onezero.Text;
+			}
+		}
+
+		private void oneone_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if (oneone.Checked)
+			{
+				compatibility = oneone.Text;
+			}
 		}
 
 		public string returncompatibility()

@@ -58,5 +58,10 @@ namespace velrelix
             base.TopMost = true;
             base.ResumeLayout(false);
         }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            System.Diagnostics.Process.Start(LicenseProtection.LicenseApp.CompanyUrl);
+        }
     }
 }
