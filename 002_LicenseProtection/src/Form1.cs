@@ -145,11 +145,13 @@ namespace HelpWriter
 
         private void btnwizard_Click(object sender, EventArgs e)
         {
-            WizardForm wizard = new WizardForm();
-            wizard.ShowDialog();
-            if (wizard.isclosed())
+            using (WizardForm wizard = new WizardForm())
             {
-                this.answers.Text = "Search: " + wizard.returnsearch() + "\nCompatibility: " + wizard.returncompatibility() + "\nLanguage: " + wizard.returnlanguage();
+                wizard.ShowDialog();
+                if (wizard.isclosed())
+                {
+                    this.answers.Text = "Search: " + wizard.returnsearch() + "\nCompatibility: " + wizard.returncompatibility() + "\nLanguage: " + wizard.returnlanguage();
+                }
             }
         }
 
