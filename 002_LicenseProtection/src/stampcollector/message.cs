@@ -56,6 +56,10 @@ namespace stampcollector
             {
                 this.components.Dispose();
             }
+            if (disposing && (this.pictureBox1.Image != null))
+            {
+                this.pictureBox1.Image.Dispose();
+            }
             base.Dispose(disposing);
         }
 
