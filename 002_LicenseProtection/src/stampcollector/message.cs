@@ -3,7 +3,6 @@ namespace stampcollector
     using System.ComponentModel;
     using System.Drawing;
     using System.IO;
-    using System.Runtime.InteropServices;
     using System.Windows.Forms;
 
     public class message : Form
@@ -50,7 +49,7 @@ namespace stampcollector
             this.InitializeComponent();
         }
 
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected override void Dispose(bool disposing)
         {
             if (disposing && (this.components != null))
             {

@@ -3,7 +3,6 @@ namespace velrelix
     using System;
     using System.ComponentModel;
     using System.Drawing;
-    using System.Runtime.InteropServices;
     using System.Windows.Forms;
 
     public partial class crackuser : Form
@@ -17,7 +16,7 @@ namespace velrelix
             this.InitializeComponent();
         }
 
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected override void Dispose(bool disposing)
         {
             if (disposing && (this.components != null))
             {
