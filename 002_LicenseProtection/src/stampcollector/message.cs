@@ -15,7 +15,6 @@ namespace stampcollector
         public message(int w, string win, string pic)
         {
             this.InitializeComponent();
-            Size maximumSize = base.MaximumSize;
             base.Text = win;
             this.panel1.Visible = true;
             this.panel1.Dock = DockStyle.Fill;
